@@ -1,0 +1,65 @@
+using System;
+using System.Linq;
+
+namespace IXVEVO.SCCM.Asset
+{
+    /// <summary>
+    /// Lazily created single instance holding the server address view over the stored settings plus
+    /// the session ID and password.
+    /// </summary>
+    public class HPSMInfo
+    {
+        private static HPSMInfo _Instance;
+
+
+        private ApplicationDataManager _SettingInfo;
+
+        public static HPSMInfo Instance
+        {
+            get 
+            {
+                if (_Instance == null)
+                {
+                    _Instance = new HPSMInfo();
+                    _Instance._SettingInfo = ApplicationDataManager.Instance;
+                }
+                return _Instance; 
+            }
+            
+        }
+
+        public string HPSM_URL
+        {
+            get 
+            {
+                // Returns null only when no URL is stored; the stored default is "localhost".
+                if (this._SettingInfo.HPSM_Server_URL == null)
+                    return null;
+
+                string returnurl = this._SettingInfo.HPSM_Server_URL;
+                if (!returnurl.ToUpper().Contains("HTTPS"))
+                    returnurl = "Https://" + returnurl;
+
+                return returnurl;
+            }
+      }
+
+        public String HPSM_ID{get; set;}
+
+        public String HPSM_Password{get; set;}
+
+        private HPSMInfo()
+        {
+        }
+
+        public void SetServerInfo(String  HPSMurl, String id, String password)
+        {
+            if (HPSMurl == null)
+            {
+                this._SettingInfo.HPSM_Server_URL = "https://" + this._SettingInfo.HPSM_Server_URL;
+                return;
+            }
+            this._SettingInfo.HPSM_Server_URL = HPSMurl;
+        }
+    }
+}
