@@ -86,8 +86,7 @@ namespace IXVEVO.SCCM.Asset
 
             this.ui_Period.Content = DateTimeValue.ToString("tt");
 
-            // Throws if nobody has subscribed, since the event is invoked without a null check.
-            OnDateTimeChanged.Invoke(this, new DateTimeChangedEventArgs() { newValue = DateTimeValue });
+            OnDateTimeChanged?.Invoke(this, new DateTimeChangedEventArgs() { newValue = DateTimeValue });
         }
         private void OnDownButtonClicked(object sender, System.Windows.RoutedEventArgs e)
         {
@@ -113,7 +112,7 @@ namespace IXVEVO.SCCM.Asset
 
             this.ui_Period.Content = DateTimeValue.ToString("tt");
 
-            OnDateTimeChanged.Invoke(this, new DateTimeChangedEventArgs() { newValue = DateTimeValue });
+            OnDateTimeChanged?.Invoke(this, new DateTimeChangedEventArgs() { newValue = DateTimeValue });
         }
         /// <summary>
         /// Toggles AM/PM while staying on the same day: 09:00 becomes 21:00 and 21:00 becomes
@@ -125,7 +124,7 @@ namespace IXVEVO.SCCM.Asset
                 DateTimeValue = DateTimeValue.AddHours(12);
             else
                 DateTimeValue = DateTimeValue.AddHours(-12);
-            OnDateTimeChanged.Invoke(this, new DateTimeChangedEventArgs() { newValue = DateTimeValue });
+            OnDateTimeChanged?.Invoke(this, new DateTimeChangedEventArgs() { newValue = DateTimeValue });
         }
     }
 }
