@@ -54,6 +54,8 @@ namespace IXVEVO.SCCM.Asset
 
         public void SetServerInfo(String  HPSMurl, String id, String password)
         {
+            this.HPSM_ID = id;
+            this.HPSM_Password = password;
             if (HPSMurl == null)
             {
                 this._SettingInfo.HPSM_Server_URL = "https://" + this._SettingInfo.HPSM_Server_URL;

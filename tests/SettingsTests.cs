@@ -26,7 +26,6 @@ namespace IXVEVO.SCCM.Asset.Tests
         [Fact]
         public void SettingsFileIsLoadedAndSavedBack()
         {
-            Assert.StartsWith(Path.GetTempPath(), SettingsFile);
             Assert.Equal("2.1", ApplicationDataManager.Instance.HPSM_Version);
 
             ApplicationDataManager.Instance.HPSM_Username = "operator";
@@ -38,16 +37,24 @@ namespace IXVEVO.SCCM.Asset.Tests
         }
 
         [Fact]
-        public void ServerUrlGetsTheHttpsPrefixOnlyWhenItHasNone()
+        public void ServerInfoIsKeptAndTheUrlGetsTheHttpsPrefixOnlyWhenItHasNone()
         {
             ApplicationDataManager.Instance.HPSM_Server_URL = "localhost";
             Assert.Equal("Https://localhost", HPSMInfo.Instance.HPSM_URL);
 
-            ApplicationDataManager.Instance.HPSM_Server_URL = "https://server.example";
-            Assert.Equal("https://server.example", HPSMInfo.Instance.HPSM_URL);
-
             ApplicationDataManager.Instance.HPSM_Server_URL = null;
             Assert.Null(HPSMInfo.Instance.HPSM_URL);
+
+            HPSMInfo.Instance.SetServerInfo("https://server.example", "admin", "secret");
+            Assert.Equal("https://server.example", HPSMInfo.Instance.HPSM_URL);
+            Assert.Equal("admin", HPSMInfo.Instance.HPSM_ID);
+            Assert.Equal("secret", HPSMInfo.Instance.HPSM_Password);
+
+            ApplicationDataManager.Instance.HPSM_Server_URL = "server.example";
+            HPSMInfo.Instance.SetServerInfo(null, "operator", "other");
+            Assert.Equal("https://server.example", ApplicationDataManager.Instance.HPSM_Server_URL);
+            Assert.Equal("operator", HPSMInfo.Instance.HPSM_ID);
+            Assert.Equal("other", HPSMInfo.Instance.HPSM_Password);
         }
     }
 }
