@@ -32,12 +32,13 @@ namespace IXVEVO.SCCM.Asset
         {
             get 
             {
-                // Returns null only when no URL is stored; the stored default is "localhost".
+                // Returns null only when no URL is stored; the stored default is "localhost". A URL
+                // that already has a scheme is returned as it is.
                 if (this._SettingInfo.HPSM_Server_URL == null)
                     return null;
 
                 string returnurl = this._SettingInfo.HPSM_Server_URL;
-                if (!returnurl.ToUpper().Contains("HTTPS"))
+                if (!returnurl.Contains("://"))
                     returnurl = "Https://" + returnurl;
 
                 return returnurl;
@@ -58,7 +59,9 @@ namespace IXVEVO.SCCM.Asset
             this.HPSM_Password = password;
             if (HPSMurl == null)
             {
-                this._SettingInfo.HPSM_Server_URL = "https://" + this._SettingInfo.HPSM_Server_URL;
+                // Keeps the stored URL, adding the prefix only when it is set and has no scheme yet.
+                if (this._SettingInfo.HPSM_Server_URL != null && !this._SettingInfo.HPSM_Server_URL.Contains("://"))
+                    this._SettingInfo.HPSM_Server_URL = "https://" + this._SettingInfo.HPSM_Server_URL;
                 return;
             }
             this._SettingInfo.HPSM_Server_URL = HPSMurl;

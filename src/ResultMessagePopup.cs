@@ -23,6 +23,7 @@ namespace IXVEVO.SCCM.Asset
         };
 
         Window curWindow;
+        DispatcherTimer closeTimer;
 
         /// <summary>
         /// This Constructor will create a message pop.
@@ -210,14 +211,18 @@ namespace IXVEVO.SCCM.Asset
         }
 
         /// <summary>
-        /// Each call starts a new timer; an earlier timer can still close a popup reopened by a
-        /// later call.
+        /// Each call stops the earlier timer and starts a new one, and attaches the window's mouse
+        /// handler again, which Closed removed.
         /// </summary>
         public void Show()
         {
+            curWindow.PreviewMouseDown -= curWindow_PreviewMouseDown;
+            curWindow.PreviewMouseDown += curWindow_PreviewMouseDown;
             this.IsOpen = true;
+            closeTimer?.Stop();
             DispatcherTimer ti = new DispatcherTimer();
-            
+            closeTimer = ti;
+
             ti.Interval = TimeSpan.FromSeconds(5);
             // The timer stops after its first tick, so it closes the popup once and does not fire
             // again.

@@ -41,9 +41,13 @@ namespace IXVEVO.SCCM.Asset.Tests
         {
             ApplicationDataManager.Instance.HPSM_Server_URL = "localhost";
             Assert.Equal("Https://localhost", HPSMInfo.Instance.HPSM_URL);
+            ApplicationDataManager.Instance.HPSM_Server_URL = "http://localhost";
+            Assert.Equal("http://localhost", HPSMInfo.Instance.HPSM_URL);
 
             ApplicationDataManager.Instance.HPSM_Server_URL = null;
             Assert.Null(HPSMInfo.Instance.HPSM_URL);
+            HPSMInfo.Instance.SetServerInfo(null, null, null);
+            Assert.Null(ApplicationDataManager.Instance.HPSM_Server_URL);
 
             HPSMInfo.Instance.SetServerInfo("https://server.example", "admin", "secret");
             Assert.Equal("https://server.example", HPSMInfo.Instance.HPSM_URL);
@@ -51,6 +55,7 @@ namespace IXVEVO.SCCM.Asset.Tests
             Assert.Equal("secret", HPSMInfo.Instance.HPSM_Password);
 
             ApplicationDataManager.Instance.HPSM_Server_URL = "server.example";
+            HPSMInfo.Instance.SetServerInfo(null, "operator", "other");
             HPSMInfo.Instance.SetServerInfo(null, "operator", "other");
             Assert.Equal("https://server.example", ApplicationDataManager.Instance.HPSM_Server_URL);
             Assert.Equal("operator", HPSMInfo.Instance.HPSM_ID);

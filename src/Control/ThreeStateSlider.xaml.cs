@@ -9,11 +9,10 @@ namespace IXVEVO.SCCM.Asset.Control
     public partial class ThreeStateSlider : UserControl
     {
         /// <summary>
-        /// Default metadata value is null for an int property, so the slider relies on
-        /// SelectedIndex being set before the thumb is placed.
+        /// Defaults to 0, the left position.
         /// </summary>
         public static readonly DependencyProperty SelectedIndexProperty =
-            DependencyProperty.Register("SelectedIndex", typeof(int), typeof(ThreeStateSlider), new PropertyMetadata(null));
+            DependencyProperty.Register("SelectedIndex", typeof(int), typeof(ThreeStateSlider), new PropertyMetadata(0));
 
         public int SelectedIndex
         {
