@@ -83,7 +83,7 @@ namespace IXVEVO.SCCM.Asset
         /// <summary>
         /// Wired to the OK button in the XAML; it confirms the dialog with a true result.
         /// </summary>
-        private void OnDeleteButtonClicked(object sender, System.Windows.RoutedEventArgs e)
+        private void OnSaveButtonClicked(object sender, System.Windows.RoutedEventArgs e)
         {
             IsClosedbySystembutton = false;
             this.DialogResult = true;
