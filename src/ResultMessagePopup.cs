@@ -39,8 +39,7 @@ namespace IXVEVO.SCCM.Asset
 
             // GetWindow returns null for an element that is not inside a window, and the handler
             // attach below would then throw.
-            Window win = Window.GetWindow(curUI);
-            curWindow = win;
+            curWindow = Window.GetWindow(curUI);
 
             this.MinHeight = 25;
             this.MinWidth = 200;
@@ -81,8 +80,7 @@ namespace IXVEVO.SCCM.Asset
             this.Focusable = false;
 
             this.SetContent(msgType, message, messageTitle);
-            Window win = Window.GetWindow(curUI);
-            curWindow = win;
+            curWindow = Window.GetWindow(curUI);
             this.MinHeight = 25;
             this.MinWidth = 200;
             this.PlacementTarget = curUI;
